@@ -27,9 +27,9 @@ namespace ExternalIntegration.TestModule.Tests
         [Fact]
         public void Execute_ReturnsResponse()
         {
-            var result = Execute("{\"ip\": 1}", Model);
+            var result = Execute("{}", Model);
             Assert.True(result.Success, result.ErrorMessage);
-            Assert.Equal("{\"ip\": 1}", result.Data["Response"]);
+            Assert.Equal("{}", result.Data["Response"]);
             Assert.Equal(DateTimeKind.Utc, ((DateTime)result.Data["ResponseDate"]).Kind);
         }
 
