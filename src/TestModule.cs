@@ -49,7 +49,7 @@ namespace ExternalIntegration.TestModule
                 var requestModel = iFactory.GetRequestModel(item.InternalIdentifier);
 
                 //Submit Request verb
-                HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://ip.jsontest.com/");
+                WebRequest request = WebRequest.Create("http://ip.jsontest.com/");
                 // GetResponse throws a WebException for failed connections and error status codes,
                 // so those land in the catch below.
                 System.Net.WebResponse response = request.GetResponse();
