@@ -52,7 +52,7 @@ namespace ExternalIntegration.TestModule
                 WebRequest request = WebRequest.Create("http://ip.jsontest.com/");
                 // GetResponse throws a WebException for failed connections and error status codes,
                 // so those land in the catch below.
-                System.Net.WebResponse response = request.GetResponse();
+                WebResponse response = request.GetResponse();
                 string responseValue = null;
                 using (Stream stream = response.GetResponseStream())
                 {
